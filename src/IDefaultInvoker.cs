@@ -1,5 +1,7 @@
+using System;
 using System.Runtime.CompilerServices;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Org.Simpleframework.Xml {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='org.simpleframework.xml']/interface[@name='Default']"
@@ -13,5 +15,82 @@ namespace Org.Simpleframework.Xml {
 		[Register ("value", "()Lorg/simpleframework/xml/DefaultType;", "GetValueHandler:Org.Simpleframework.Xml.IDefaultInvoker, simplexml")]
 		global::Org.Simpleframework.Xml.DefaultType Value ();
 
+	}
+
+	[global::Android.Runtime.Register("org/simpleframework/xml/Default", DoNotGenerateAcw = true)]
+	internal class IDefaultInvoker : global::Java.Lang.Object, global::Org.Simpleframework.Xml.IDefault, global::Java.Lang.Annotation.IAnnotation {
+		private nint class_ref;
+
+		static nint java_class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override nint ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		public static new global::Org.Simpleframework.Xml.IDefault GetObject (nint handle, global::Android.Runtime.JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<global::Org.Simpleframework.Xml.IDefault> (handle, transfer);
+		}
+
+		static nint Validate (nint handle)
+		{
+			if (!global::Android.Runtime.JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new global::System.InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+						global::Android.Runtime.JNIEnv.GetClassNameFromInstance (handle), "org.simpleframework.xml.Default"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (class_ref != IntPtr.Zero)
+				global::Android.Runtime.JNIEnv.DeleteGlobalRef (class_ref);
+			class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IDefaultInvoker (nint handle, global::Android.Runtime.JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			var value = global::Android.Runtime.JNIEnv.GetObjectClass (Handle);
+			class_ref = global::Android.Runtime.JNIEnv.NewGlobalRef (value);
+			global::Android.Runtime.JNIEnv.DeleteLocalRef (value);
+		}
+
+		IntPtr id_required;
+		public bool Required ()
+		{
+			if (id_required == IntPtr.Zero)
+				id_required = JNIEnv.GetMethodID (class_ref, "required", "()Z");
+			return JNIEnv.CallBooleanMethod (Handle, id_required);
+		}
+
+		IntPtr id_value;
+		public unsafe global::Org.Simpleframework.Xml.DefaultType Value ()
+		{
+			if (id_value == IntPtr.Zero)
+				id_value = JNIEnv.GetMethodID (class_ref, "value", "()Lorg/simpleframework/xml/DefaultType;");
+			return global::Java.Lang.Object.GetObject<global::Org.Simpleframework.Xml.DefaultType> (JNIEnv.CallObjectMethod (Handle, id_value), JniHandleOwnership.TransferLocalRef);
+		}
+
+		IntPtr id_annotationType;
+		public unsafe global::Java.Lang.Class AnnotationType ()
+		{
+			if (id_annotationType == IntPtr.Zero)
+				id_annotationType = JNIEnv.GetMethodID (class_ref, "annotationType", "()Ljava/lang/Class;");
+			return global::Java.Lang.Object.GetObject<global::Java.Lang.Class> (JNIEnv.CallObjectMethod (Handle, id_annotationType), JniHandleOwnership.TransferLocalRef);
+		}
+
+		internal new static readonly JniPeerMembers _members = new JniPeerMembers ("org/simpleframework/xml/Default", typeof (IDefaultInvoker));
 	}
 }

@@ -61,7 +61,7 @@ namespace Org.Simpleframework.Xml.Strategy
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				// A null cause is passed as a null Java reference.
-				__args [0] = new JniArgumentValue (cause == null ? IntPtr.Zero : ((global::Java.Lang.Object) cause).Handle);
+				__args [0] = new JniArgumentValue (cause == null ? IntPtr.Zero : cause.Handle);
 				__args [1] = new JniArgumentValue (native_text);
 				__args [2] = new JniArgumentValue (native_list);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/Throwable;Ljava/lang/String;[Ljava/lang/Object;)V", GetType (), __args);

@@ -39,7 +39,7 @@ namespace Org.Simpleframework.Xml.Stream {
 		{
 			// A handle that is already set means the Java exception exists. Return so no second
 			// one is created.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 			// text is turned into a Java local string for the constructor. The finally frees it
 			// whether construction succeeds or throws.

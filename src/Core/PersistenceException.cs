@@ -1,0 +1,82 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Org.Simpleframework.Xml.Core
+{
+	[Register("org/simpleframework/xml/core/PersistenceException", DoNotGenerateAcw = true)]
+	public class PersistenceException : global::Java.Lang.Exception
+	{
+		protected override nint ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+		
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+		
+		protected PersistenceException (nint javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+		
+		[Register (".ctor", "(Ljava/lang/String;[Ljava/lang/Object;)V", "")]
+		public unsafe PersistenceException (string? text, params global::Java.Lang.Object?[]? list) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+			
+			IntPtr native_text = JNIEnv.NewString (text);
+			IntPtr native_list = JNIEnv.NewArray (list);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+				__args [0] = new JniArgumentValue (native_text);
+				__args [1] = new JniArgumentValue (native_list);
+				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;[Ljava/lang/Object;)V", GetType (), __args);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+				_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/String;[Ljava/lang/Object;)V", this, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_text);
+				if (list != null) {
+					JNIEnv.CopyArray (native_list, list);
+					JNIEnv.DeleteLocalRef (native_list);
+				}
+			}
+		}
+		
+		[Register (".ctor", "(Ljava/lang/Throwable;Ljava/lang/String;[Ljava/lang/Object;)V", "")]
+		public unsafe PersistenceException (global::Java.Lang.Throwable? cause, string? text, params global::Java.Lang.Object?[]? list) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+			
+			IntPtr native_text = JNIEnv.NewString (text);
+			IntPtr native_list = JNIEnv.NewArray (list);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
+				__args [0] = new JniArgumentValue (cause == null ? IntPtr.Zero : cause.Handle);
+				__args [1] = new JniArgumentValue (native_text);
+				__args [2] = new JniArgumentValue (native_list);
+				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/Throwable;Ljava/lang/String;[Ljava/lang/Object;)V", GetType (), __args);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+				_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/Throwable;Ljava/lang/String;[Ljava/lang/Object;)V", this, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_text);
+				if (list != null) {
+					JNIEnv.CopyArray (native_list, list);
+					JNIEnv.DeleteLocalRef (native_list);
+				}
+			}
+		}
+		
+		internal static readonly JniPeerMembers _members = new XAPeerMembers ("org/simpleframework/xml/core/PersistenceException", typeof (PersistenceException));
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+		
+		internal static IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+	}
+}
