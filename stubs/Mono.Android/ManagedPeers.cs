@@ -20,8 +20,10 @@ namespace Android.Runtime {
 			IntPtr kls = JNIEnv.FindClass ("mono/android/ManagedProxy");
 			IntPtr array = JNIEnv.NewArray (interfaces.Select (name => Java.Lang.Object.GetObject<Java.Lang.Class> (JNIEnv.FindClass (name), JniHandleOwnership.DoNotTransfer)).ToArray ());
 			long id;
-			lock (peers)
+			lock (peers) {
 				id = peers.Count;
+				peers.Add ((IntPtr.Zero, peer));
+			}
 			JValue* args = stackalloc JValue [2];
 			args [0] = new JValue ((IntPtr) id);
 			args [1] = new JValue (array);
@@ -29,7 +31,7 @@ namespace Android.Runtime {
 			JNIEnv.DeleteLocalRef (array);
 			IntPtr handle = JNIEnv.Own (local, JniHandleOwnership.TransferLocalRef);
 			lock (peers)
-				peers.Add ((handle, peer));
+				peers [(int) id] = (handle, peer);
 			return handle;
 		}
 
