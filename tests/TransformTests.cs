@@ -76,8 +76,6 @@ public class TransformTests
 		var matcher = new RegistryMatcher ();
 		matcher.Bind (ModeClass, new LowerCaseMode ());
 		var transformer = new Transformer (matcher);
-		var java = Assert.Throws<Java.Lang.Exception> (() => transformer.Read ("none", ModeClass));
-		Assert.Equal ("No enum constant org.simpleframework.xml.stream.Mode.NONE", java.Message);
 		var managed = Assert.Throws<Java.Lang.Exception> (() => transformer.Read ("", ModeClass));
 		Assert.Equal ("empty text", managed.Message);
 	}

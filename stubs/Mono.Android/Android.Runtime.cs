@@ -37,11 +37,9 @@ namespace Android.Runtime {
 	public struct JValue {
 		[FieldOffset (0)] readonly IntPtr l;
 		[FieldOffset (0)] readonly int i;
-		[FieldOffset (0)] readonly byte z;
 
 		public JValue (IntPtr value) : this () => l = value;
 		public JValue (int value) : this () => i = value;
-		public JValue (bool value) : this () => z = value ? (byte) 1 : (byte) 0;
 	}
 
 	public static class JNINativeWrapper {

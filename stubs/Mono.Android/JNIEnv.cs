@@ -62,7 +62,6 @@ namespace Android.Runtime {
 			var create = (delegate* unmanaged<IntPtr*, IntPtr*, void*, int>) NativeLibrary.GetExport (NativeLibrary.Load (FindLibJvm ()), "JNI_CreateJavaVM");
 			string[] options = {
 				"-Djava.class.path=" + string.Join (":", Directory.GetFiles (AppContext.BaseDirectory, "*.jar")),
-				"-Xrs",
 			};
 			IntPtr* opts = stackalloc IntPtr [options.Length * 2];
 			for (int i = 0; i < options.Length; i++) {
@@ -81,9 +80,7 @@ namespace Android.Runtime {
 				throw new InvalidOperationException ("JNI_CreateJavaVM failed: " + rc);
 			vm = newVm;
 			env = newEnv;
-			IntPtr proxy = FindClassOrNull ("mono/android/ManagedProxy");
-			if (proxy != IntPtr.Zero)
-				ManagedPeers.RegisterNatives (proxy);
+			ManagedPeers.RegisterNatives (FindClass ("mono/android/ManagedProxy"));
 		}
 
 		internal static void Check ()
@@ -102,32 +99,17 @@ namespace Android.Runtime {
 			return value;
 		}
 
-		internal static IntPtr FindClassOrNull (string name)
+		internal static IntPtr FindClass (string name)
 		{
 			if (classes.TryGetValue (name, out IntPtr cls))
 				return cls;
 			IntPtr utf8 = Marshal.StringToCoTaskMemUTF8 (name);
 			IntPtr local = ((delegate* unmanaged<IntPtr, IntPtr, IntPtr>) Fn (6)) (Env, utf8);
 			Marshal.FreeCoTaskMem (utf8);
-			if (local == IntPtr.Zero) {
-				((delegate* unmanaged<IntPtr, void>) Fn (17)) (Env);
-				return IntPtr.Zero;
-			}
+			Check ();
 			cls = NewGlobalRef (local);
 			DeleteLocalRef (local);
 			return classes.GetOrAdd (name, cls);
-		}
-
-		internal static IntPtr FindClass (string name)
-		{
-			IntPtr cls = FindClassOrNull (name);
-			if (cls == IntPtr.Zero) {
-				IntPtr utf8 = Marshal.StringToCoTaskMemUTF8 (name);
-				((delegate* unmanaged<IntPtr, IntPtr, IntPtr>) Fn (6)) (Env, utf8);
-				Marshal.FreeCoTaskMem (utf8);
-				Check ();
-			}
-			return cls;
 		}
 
 		static IntPtr MemberID (int function, IntPtr kls, string name, string signature)
@@ -284,8 +266,7 @@ namespace Android.Runtime {
 			return GetString (CallObjectMethod (jobject, id), JniHandleOwnership.TransferLocalRef);
 		}
 
-		static string JavaName (Type type)
-			=> type == typeof (string) ? "java/lang/String" : type.GetCustomAttribute<RegisterAttribute> (false)?.Name ?? "java/lang/Object";
+		static string JavaName (Type type) => type.GetCustomAttribute<RegisterAttribute> (false)?.Name ?? "java/lang/Object";
 
 		static object? ToManaged (IntPtr handle, Type type)
 			=> type == typeof (string) ? GetString (handle, JniHandleOwnership.TransferLocalRef) : GetObject (handle, JniHandleOwnership.TransferLocalRef, type);
@@ -296,10 +277,7 @@ namespace Android.Runtime {
 				return IntPtr.Zero;
 			IntPtr result = Checked (((delegate* unmanaged<IntPtr, int, IntPtr, IntPtr, IntPtr>) Fn (172)) (Env, array.Length, FindClass (JavaName (typeof (T))), IntPtr.Zero));
 			for (int i = 0; i < array.Length; i++) {
-				IntPtr item = array [i] is string s ? NewString (s) : ((IJavaObject?) array [i])?.Handle ?? IntPtr.Zero;
-				((delegate* unmanaged<IntPtr, IntPtr, int, IntPtr, void>) Fn (174)) (Env, result, i, item);
-				if (array [i] is string)
-					DeleteLocalRef (item);
+				((delegate* unmanaged<IntPtr, IntPtr, int, IntPtr, void>) Fn (174)) (Env, result, i, ((IJavaObject?) array [i])?.Handle ?? IntPtr.Zero);
 				Check ();
 			}
 			return result;

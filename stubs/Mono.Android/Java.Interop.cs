@@ -12,7 +12,6 @@ namespace Java.Interop {
 
 		public JniArgumentValue (IntPtr value) => this.value = new JValue (value);
 		public JniArgumentValue (int value) => this.value = new JValue (value);
-		public JniArgumentValue (bool value) => this.value = new JValue (value);
 	}
 
 	public readonly struct JniObjectReference {
