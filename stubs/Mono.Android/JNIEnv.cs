@@ -159,7 +159,7 @@ namespace Android.Runtime {
 			return r;
 		}
 
-		internal static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms)
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms)
 		{
 			((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, void>) Fn (63)) (Env, jobject, jmethod, parms);
 			Check ();

@@ -101,6 +101,9 @@ namespace Java.Lang {
 		public static Class ForName (string className)
 			=> GetObject<Class> (JNIEnv.FindClass (className.Replace ('.', '/')), JniHandleOwnership.DoNotTransfer)!;
 
+		public Object NewInstance ()
+			=> GetObject<Object> (_members.InstanceMethods.InvokeVirtualObjectMethod ("newInstance.()Ljava/lang/Object;", this, null).Handle, JniHandleOwnership.TransferLocalRef)!;
+
 		public Object? GetAnnotation (Class annotationClass)
 		{
 			JniArgumentValue* args = stackalloc JniArgumentValue [1];
@@ -154,6 +157,23 @@ namespace Java.Lang.Reflect {
 
 namespace Java.Util {
 
+	[Register ("java/util/Iterator", "", "Java.Util.IIteratorInvoker")]
 	public interface IIterator : IJavaObject {
+		bool HasNext ();
+		Java.Lang.Object? Next ();
+	}
+
+	[Register ("java/util/Iterator", DoNotGenerateAcw = true)]
+	sealed unsafe class IIteratorInvoker : Java.Lang.Object, IIterator {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("java/util/Iterator", typeof (IIteratorInvoker));
+
+		IIteratorInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
+		{
+		}
+
+		public bool HasNext () => _members.InstanceMethods.InvokeVirtualBooleanMethod ("hasNext.()Z", this, null);
+
+		public Java.Lang.Object? Next ()
+			=> GetObject<Java.Lang.Object> (_members.InstanceMethods.InvokeVirtualObjectMethod ("next.()Ljava/lang/Object;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 	}
 }

@@ -50,6 +50,15 @@ namespace Android.Runtime {
 			JNIEnv.RegisterNatives (kls, method, 1);
 		}
 
+		// The proxy unboxes a handler's int or boolean result from Java's Integer or Boolean.
+		static IntPtr Box (string type, string signature, int value)
+		{
+			IntPtr kls = JNIEnv.FindClass (type);
+			JValue* args = stackalloc JValue [1];
+			args [0] = new JValue (value);
+			return JNIEnv.CallStaticObjectMethod (kls, JNIEnv.GetStaticMethodID (kls, "valueOf", signature), args);
+		}
+
 		// Java called a method of a C# object's proxy: the interface member whose Register carries that name
 		// and descriptor names, in its connector, the invoker's handler, whose n_ method does the marshalling.
 		[UnmanagedCallersOnly]
@@ -69,7 +78,12 @@ namespace Android.Runtime {
 				var arguments = new List<object> { jnienv, proxy };
 				for (int i = 0; i < JNIEnv.ArrayLength (args); i++)
 					arguments.Add (JNIEnv.ArrayElement (args, i));
-				return handler.DynamicInvoke (arguments.ToArray ()) is IntPtr result ? result : IntPtr.Zero;
+				return handler.DynamicInvoke (arguments.ToArray ()) switch {
+					IntPtr result => result,
+					int value => Box ("java/lang/Integer", "(I)Ljava/lang/Integer;", value),
+					bool value => Box ("java/lang/Boolean", "(Z)Ljava/lang/Boolean;", value ? 1 : 0),
+					_ => IntPtr.Zero,
+				};
 			} catch (Exception e) {
 				if (e is TargetInvocationException && e.InnerException != null)
 					e = e.InnerException;

@@ -19,7 +19,7 @@ public final class ManagedProxy implements InvocationHandler {
 	}
 
 	public Object invoke (Object proxy, Method method, Object[] args) {
-		if (method.getDeclaringClass () == Object.class) {
+		if (method.getDeclaringClass () == Object.class && !(method.getName ().equals ("toString") && declaresToString (proxy))) {
 			switch (method.getName ()) {
 			case "equals": return proxy == args [0];
 			case "hashCode": return System.identityHashCode (proxy);
@@ -28,6 +28,18 @@ public final class ManagedProxy implements InvocationHandler {
 		}
 		String descriptor = MethodType.methodType (method.getReturnType (), method.getParameterTypes ()).toMethodDescriptorString ();
 		return call (id, proxy, method.getName (), descriptor, args == null ? new Object [0] : args);
+	}
+
+	// A proxy gets toString as Object's method even where one of its interfaces declares it.
+	private static boolean declaresToString (Object proxy) {
+		for (Class<?> type : proxy.getClass ().getInterfaces ()) {
+			try {
+				type.getDeclaredMethod ("toString");
+				return true;
+			} catch (NoSuchMethodException e) {
+			}
+		}
+		return false;
 	}
 
 	private static native Object call (long id, Object proxy, String name, String descriptor, Object[] args);
