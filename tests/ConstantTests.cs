@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Org.Simpleframework.Xml;
 using Org.Simpleframework.Xml.Stream;
@@ -14,6 +15,7 @@ public class ConstantTests
 		Assert.Equal (new[] { "DATA", "ESCAPE", "INHERIT", "HIGH", "LOW", "FIELD", "PROPERTY" },
 			new Java.Lang.Object[] { Mode.Data, Mode.Escape, Mode.Inherit, Verbosity.High, Verbosity.Low, DefaultType.Field, DefaultType.Property }.Select (c => c.ToString ()));
 		Assert.IsType<Mode> (Mode.ValueOf ("ESCAPE"));
+		Assert.Single (new HashSet<Java.Lang.Object> { Mode.Data, Mode.ValueOf ("DATA") });
 		Assert.Equal ("LOW", Verbosity.ValueOf ("LOW").ToString ());
 		Assert.Equal ("PROPERTY", DefaultType.ValueOf ("PROPERTY").ToString ());
 	}

@@ -104,6 +104,12 @@ public unsafe class InterfaceTests
 		public Object? Value { get; set; }
 	}
 
+	class UnnamedLine : Object, IPosition
+	{
+		public int Line => 1;
+		public override string ToString () => "unnamed " + base.ToString ();
+	}
+
 	[Fact]
 	public void JavaCallsCSharpImplementationsThroughTheirPeers ()
 	{
@@ -122,5 +128,13 @@ public unsafe class InterfaceTests
 		args [0] = new JniArgumentValue (Class.ForName ("java.lang.Integer").Handle);
 		value.InvokeVirtualVoidMethod ("setValue.(Ljava/lang/Object;)V", line, args);
 		Assert.Equal ("class java.lang.Integer", line.Value!.ToString ());
+
+		var unnamed = new UnnamedLine ();
+		Assert.Equal (unnamed.ToString (), JNIEnv.GetString (position.InvokeVirtualObjectMethod ("toString.()Ljava/lang/String;", unnamed, null).Handle, JniHandleOwnership.TransferLocalRef));
+
+		var integer = Class.ForName ("java.lang.Integer");
+		line.Dispose ();
+		integer.JavaCast<Object> ();
+		Assert.Equal ("class java.lang.Integer", integer.JavaCast<Object> ().ToString ());
 	}
 }

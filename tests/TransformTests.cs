@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Android.Runtime;
 using Java.Lang;
 using Org.Simpleframework.Xml.Stream;
@@ -76,14 +77,20 @@ public class TransformTests
 		var matcher = new RegistryMatcher ();
 		matcher.Bind (ModeClass, new LowerCaseMode ());
 		var transformer = new Transformer (matcher);
-		var managed = Assert.Throws<Java.Lang.Exception> (() => transformer.Read ("", ModeClass));
-		Assert.Equal ("empty text", managed.Message);
+		var managed = Assert.Throws<Java.Lang.Exception> (() => transformer.Read ("\U0001F600", ModeClass));
+		Assert.Equal ("no mode in \"\U0001F600\"", managed.Message);
+
+		var disposed = new LowerCaseMode ();
+		var bound = new RegistryMatcher ();
+		bound.Bind (ModeClass, disposed);
+		disposed.Dispose ();
+		Assert.Contains ("disposed", Assert.Throws<Java.Lang.Exception> (() => new Transformer (bound).Read ("data", ModeClass)).Message);
 	}
 
 	class LowerCaseMode : Java.Lang.Object, ITransform
 	{
 		public Java.Lang.Object? Read (string value)
-			=> value.Length == 0 ? throw new ArgumentException ("empty text") : Mode.ValueOf (value.ToUpperInvariant ());
+			=> value.Any (char.IsLetter) ? Mode.ValueOf (value.ToUpperInvariant ()) : throw new ArgumentException ($"no mode in \"{value}\"");
 
 		public string Write (Java.Lang.Object value) => value.ToString ()!.ToLowerInvariant ();
 	}

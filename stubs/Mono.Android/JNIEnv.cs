@@ -132,6 +132,9 @@ namespace Android.Runtime {
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms)
 			=> Checked (((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, IntPtr>) Fn (36)) (Env, jobject, jmethod, parms));
 
+		static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr kls, IntPtr jmethod)
+			=> Checked (((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr, JValue*, IntPtr>) Fn (66)) (Env, jobject, kls, jmethod, null));
+
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) => CallBooleanMethod (jobject, jmethod, null);
 
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms)
@@ -194,11 +197,13 @@ namespace Android.Runtime {
 
 		internal static void Throw (IntPtr throwable) => ((delegate* unmanaged<IntPtr, IntPtr, int>) Fn (13)) (Env, throwable);
 
+		// The message goes through NewString: JNI's ThrowNew takes modified UTF-8, which .NET does not write.
 		internal static void ThrowNew (string className, string message)
 		{
-			IntPtr utf8 = Marshal.StringToCoTaskMemUTF8 (message);
-			((delegate* unmanaged<IntPtr, IntPtr, IntPtr, int>) Fn (14)) (Env, FindClass (className), utf8);
-			Marshal.FreeCoTaskMem (utf8);
+			IntPtr kls = FindClass (className);
+			JValue* args = stackalloc JValue [1];
+			args [0] = new JValue (NewString (message));
+			Throw (NewObject (kls, GetMethodID (kls, "<init>", "(Ljava/lang/String;)V"), args));
 		}
 
 		public static IntPtr ToLocalJniHandle (IJavaObject? value)
@@ -258,12 +263,12 @@ namespace Android.Runtime {
 			}
 		}
 
-		internal static string? ToString (IntPtr jobject)
+		internal static string? ToString (IntPtr jobject, bool nonvirtual)
 		{
 			if (jobject == IntPtr.Zero)
 				return null;
-			IntPtr id = GetMethodID (FindClass ("java/lang/Object"), "toString", "()Ljava/lang/String;");
-			return GetString (CallObjectMethod (jobject, id), JniHandleOwnership.TransferLocalRef);
+			IntPtr kls = FindClass ("java/lang/Object"), id = GetMethodID (kls, "toString", "()Ljava/lang/String;");
+			return GetString (nonvirtual ? CallNonvirtualObjectMethod (jobject, kls, id) : CallObjectMethod (jobject, id), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static string JavaName (Type type) => type.GetCustomAttribute<RegisterAttribute> (false)?.Name ?? "java/lang/Object";

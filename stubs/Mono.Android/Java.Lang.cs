@@ -35,7 +35,20 @@ namespace Java.Lang {
 			Handle = IntPtr.Zero;
 		}
 
-		public override string? ToString () => JNIEnv.ToString (Handle);
+		// A C# peer's proxy may hand toString back to C#, so Java.Lang.Object's own ToString calls Java's non-virtually.
+		public override string? ToString () => JNIEnv.ToString (Handle, ManagedPeers.Find (Handle) == this);
+
+		// A Java object may have several peers here, so equality and hash code are Java's.
+		public override unsafe bool Equals (object? obj)
+		{
+			if (Handle == IntPtr.Zero || obj is not IJavaObject other)
+				return ReferenceEquals (this, obj);
+			JniArgumentValue* args = stackalloc JniArgumentValue [1];
+			args [0] = new JniArgumentValue (other.Handle);
+			return _members.InstanceMethods.InvokeVirtualBooleanMethod ("equals.(Ljava/lang/Object;)Z", this, args);
+		}
+
+		public override unsafe int GetHashCode () => Handle == IntPtr.Zero ? base.GetHashCode () : _members.InstanceMethods.InvokeVirtualInt32Method ("hashCode.()I", this, null);
 
 		public static T? GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
 			=> (T?) JNIEnv.GetObject (handle, transfer, typeof (T));

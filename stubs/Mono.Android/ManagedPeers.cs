@@ -35,10 +35,11 @@ namespace Android.Runtime {
 			return handle;
 		}
 
+		// A peer that Dispose released no longer owns its handle, which Java may have given to another object.
 		internal static object? Find (IntPtr handle)
 		{
 			lock (peers)
-				return peers.FirstOrDefault (p => JNIEnv.IsSameObject (p.Handle, handle)).Peer;
+				return peers.FirstOrDefault (p => p.Handle == ((Java.Lang.Object) p.Peer).Handle && JNIEnv.IsSameObject (p.Handle, handle)).Peer;
 		}
 
 		internal static void RegisterNatives (IntPtr kls)
@@ -68,6 +69,9 @@ namespace Android.Runtime {
 				object peer;
 				lock (peers)
 					peer = peers [(int) id].Peer;
+				// Java may still hold the proxy of a peer that C# disposed; its handlers could no longer find it.
+				if (((Java.Lang.Object) peer).Handle == IntPtr.Zero)
+					throw new ObjectDisposedException (peer.GetType ().FullName);
 				string? n = JNIEnv.GetString (name, JniHandleOwnership.DoNotTransfer), d = JNIEnv.GetString (descriptor, JniHandleOwnership.DoNotTransfer);
 				var (member, register) = peer.GetType ().GetInterfaces ()
 					.SelectMany (i => i.GetMethods ().Select (m => (Method: m, Register: m.GetCustomAttribute<RegisterAttribute> ())))
