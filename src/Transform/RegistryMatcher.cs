@@ -5,7 +5,6 @@ using Android.Runtime;
 using Java.Interop;
 using Java.Lang;
 
-// Metadata.xml XPath class reference: path="/api/package[@name='org.simpleframework.xml.transform']/class[@name='RegistryMatcher']"
 namespace Org.Simpleframework.Xml.Transform {
   // Metadata.xml XPath class reference: path="/api/package[@name='org.simpleframework.xml.transform']/class[@name='RegistryMatcher']"
   [global::Android.Runtime.Register ("org/simpleframework/xml/transform/RegistryMatcher", DoNotGenerateAcw=true)]

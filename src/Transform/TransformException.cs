@@ -5,7 +5,6 @@ using Android.Runtime;
 using Java.Interop;
 using Java.Lang;
 
-// Metadata.xml XPath class reference: path="/api/package[@name='org.simpleframework.xml.transform']/class[@name='TransformException']"
 namespace Org.Simpleframework.Xml.Transform {
   // Metadata.xml XPath class reference: path="/api/package[@name='org.simpleframework.xml.transform']/class[@name='TransformException']"
   [global::Android.Runtime.Register ("org/simpleframework/xml/transform/TransformException", DoNotGenerateAcw=true)]
