@@ -35,14 +35,14 @@ namespace Org.Simpleframework.Xml.Stream {
 		{
 			// A handle that is already set means the Java object exists. Running the constructor
 			// again would create a second Java object.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 			try {
 				// The runtime type is passed so a managed subclass maps to its own Java class.
 				// SetHandle comes between start and finish so the new object is bound to this
 				// wrapper before construction completes.
-				var __rm = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
-				SetHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}

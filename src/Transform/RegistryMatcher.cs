@@ -65,9 +65,9 @@ namespace Org.Simpleframework.Xml.Transform {
 		try {
 			// StartCreateInstance receives GetType() so that, for a managed subclass, the Java
 			// subclass is instantiated instead of RegistryMatcher itself.
-			JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			// The wrapper takes over the local reference, so it must not be deleted here.
-			SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			// Runs the Java constructor after the handle is set, so that callbacks made during
 			// construction find this wrapper.
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);

@@ -60,8 +60,8 @@ namespace Org.Simpleframework.Xml.Transform {
 			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 			__args [0] = new JniArgumentValue (native_text);
 			__args [1] = new JniArgumentValue (native_list);
-			JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;[Ljava/lang/Object;)V", GetType (), __args);
-			SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+			JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;[Ljava/lang/Object;)V", GetType (), __args);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/String;[Ljava/lang/Object;)V", this, __args);
 		} finally {
 			JNIEnv.DeleteLocalRef (native_text);
@@ -93,8 +93,8 @@ namespace Org.Simpleframework.Xml.Transform {
 			__args [0] = new JniArgumentValue ((cause == null) ? IntPtr.Zero : cause.Handle);
 			__args [1] = new JniArgumentValue (native_text);
 			__args [2] = new JniArgumentValue (native_list);
-			JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/Throwable;Ljava/lang/String;[Ljava/lang/Object;)V", GetType (), __args);
-			SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+			JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/Throwable;Ljava/lang/String;[Ljava/lang/Object;)V", GetType (), __args);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/Throwable;Ljava/lang/String;[Ljava/lang/Object;)V", this, __args);
 		} finally {
 			// Frees only the temporaries made here; the cause handle still belongs to the caller's
